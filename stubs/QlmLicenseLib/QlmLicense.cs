@@ -52,7 +52,7 @@ namespace QlmLicenseLib {
 		public bool ReadKeys(ref string activationKey, ref string computerKey) {
 			foreach (bool machine in FavorMachineLevelLicenseKey ? new[] { true, false } : new[] { false, true }) {
 				string[] keys = Load(machine);
-				if (keys == null || (string.IsNullOrEmpty(keys[0]) && string.IsNullOrEmpty(keys[1]))) continue;
+				if (keys == null) continue;
 				if (!string.IsNullOrEmpty(keys[0])) activationKey = keys[0];
 				if (!string.IsNullOrEmpty(keys[1])) computerKey = keys[1];
 				return true;
@@ -208,7 +208,9 @@ namespace QlmLicenseLib {
 		}
 
 		public string GetLatestVersion(string webServiceUrl, int productID, int majorVersion, int minorVersion, out string downloadUrl, out string notes, out string response) {
-			return GetLatestEligibleVersion(webServiceUrl, null, null, productID, majorVersion, minorVersion, out downloadUrl, out notes, out response);
+			downloadUrl = notes = "";
+			response = Refuse(webServiceUrl);
+			return "";
 		}
 
 		public string GetLatestEligibleVersion(string webServiceUrl, string activationKey, string computerKey, int productID, int majorVersion, int minorVersion, out string downloadUrl, out string notes, out string response) {
