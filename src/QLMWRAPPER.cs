@@ -295,8 +295,7 @@ namespace QlmWrapper {
 		public bool AddUserEx2(string webServiceUrl, IQlmCustomerInfo customerInfo, bool updateIfExists, out string response) {
 			QlmLicenseLib.IQlmCustomerInfo qlmci = new QlmLicenseLib.QlmCustomerInfo();
 			TransferCustomerInfo(qlmci, customerInfo);
-			bool ret = license.AddUserEx2(webServiceUrl, qlmci, updateIfExists, out response);
-			return ret;
+			return license.AddUserEx2(webServiceUrl, qlmci, updateIfExists, out response);
 		}
 
 		public void UpdateUser(
